@@ -1,0 +1,33 @@
+namespace ClrWrapperLib
+{
+    /// <summary>
+    /// Node that draws one mesh with one effect on the Direct3D 9 device.
+    /// </summary>
+    public class DrawMockNode : BaseNode
+    {
+        public unsafe void         setEffect( EffectAsset a_pAsset )
+        {
+            // The base node pointer is reinterpreted as the draw node; it must have been made as
+            // one.
+            DirectX9DrawMock* drawMock = (DirectX9DrawMock*)m_pNode;
+            Module1.CLI_DirectX9DrawMockset_effect( drawMock, (DirectX9Effect*)a_pAsset.getUnmanagedAsset() );
+        }
+
+
+        /// <summary>
+        /// Both overloads reach the same native setter; overload resolution picks the mesh type.
+        /// </summary>
+        public unsafe void         setMesh( ObjMeshAsset a_pAsset )
+        {
+            DirectX9DrawMock* drawMock = (DirectX9DrawMock*)m_pNode;
+            Module1.CLI_DirectX9DrawMockset_boxMesh( drawMock, (DirectX9ObjMesh*)a_pAsset.getUnmanagedAsset() );
+        }
+
+        public unsafe void         setMesh( SdkMeshAsset a_pAsset )
+        {
+            DirectX9DrawMock* drawMock = (DirectX9DrawMock*)m_pNode;
+            Module1.CLI_DirectX9DrawMockset_boxMesh( drawMock, (DirectX9SdkMesh*)a_pAsset.getUnmanagedAsset() );
+        }
+    }
+
+}

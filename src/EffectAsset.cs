@@ -1,0 +1,22 @@
+namespace ClrWrapperLib
+{
+    /// <summary>
+    /// Wraps a native Direct3D 9 effect created from a file by the factory.
+    /// </summary>
+    public class EffectAsset
+    {
+        unsafe DirectX9Effect*      m_pEffect;
+
+        public unsafe DirectX9Effect* getUnmanagedAsset()
+        {
+            return m_pEffect;
+        }
+
+        public unsafe void         setTime( double a_fTime )
+        {
+            // The cast is to the type the field already has, so it changes nothing.
+            DirectX9Effect* pEffect = (DirectX9Effect*)m_pEffect;
+            Module1.CLI_DirectX9Effect_setTime( pEffect, a_fTime );
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace ClrWrapperLib
+{
+    /// <summary>
+    /// Off-screen renderer; its texture can be shared with texture layers and texture assets.
+    /// </summary>
+    public class TargetRenderAsset
+    {
+        unsafe DirectX9TargetRender* m_pView;
+
+        public unsafe DirectX9TargetRender* getUnmanagedAsset()
+        {
+            return m_pView;
+        }
+
+        /// <summary>
+        /// A null node throws before the native call.
+        /// </summary>
+        public unsafe void         setRoot( BaseNode a_pBaseNode )
+        {
+            Module1.CLI_DirectX9TargetRenderset_root( m_pView, a_pBaseNode.getUnmanagedNode() );
+        }
+
+        public unsafe void         present()
+        {
+            Module1.CLI_DirectX9TargetRenderpresent( m_pView );
+        }
+    }
+}

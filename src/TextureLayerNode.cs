@@ -1,0 +1,24 @@
+namespace ClrWrapperLib
+{
+    /// <summary>
+    /// Node that draws a texture through an effect.
+    /// </summary>
+    public class TextureLayerNode : BaseNode
+    {
+        TextureAsset    m_pTexture;
+
+        public unsafe void         setEffect( EffectAsset a_pAsset )
+        {
+            DirectX9TextureLayer* pTextureLayer = (DirectX9TextureLayer*)m_pNode;
+            Module1.CLI_DirectX9RayCastLayerset_effect( pTextureLayer, (DirectX9Effect*)a_pAsset.getUnmanagedAsset() );
+        }
+
+        public unsafe void         setTexture( TextureAsset a_pAsset )
+        {
+            DirectX9TextureLayer* pTextureLayer = (DirectX9TextureLayer*)m_pNode;
+            Module1.CLI_DirectX9RayCastLayerset_texture( pTextureLayer, a_pAsset.getUnmanagedAsset() );
+            // Keeps the managed texture reachable for as long as the layer refers to it.
+            m_pTexture = a_pAsset;
+        }
+    }
+}
