@@ -13,6 +13,11 @@ namespace ClrWrapperLib
             return m_pCamera;
         }
 
+        public unsafe CameraAsset()
+        {
+            m_pCamera = Module1.CLI_Cameracreate();
+        }
+
         public unsafe void         frustum( double width, double height, double nearZ, double farZ )
         {
             Module1.CLI_RaytraceRenderFactory_frustum( m_pCamera, width, height, nearZ, farZ );

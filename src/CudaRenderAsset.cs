@@ -12,6 +12,11 @@ namespace ClrWrapperLib
             return m_pView;
         }
 
+        public unsafe CudaRenderAsset( DirectX9Renderer* a_pDevice )
+        {
+            m_pView = Module1.CLI_DirectX9RenderercreateCuda( a_pDevice );
+        }
+
         public unsafe void         setRoot( BaseNode a_pBaseNode )
         {
             Module1.CLI_CudaRenderset_root( m_pView, a_pBaseNode.getUnmanagedNode() );

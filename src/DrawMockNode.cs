@@ -5,6 +5,10 @@ namespace ClrWrapperLib
     /// </summary>
     public class DrawMockNode : BaseNode
     {
+        public unsafe DrawMockNode( DirectX9Renderer* a_pDevice ) : base( (Node*)Module1.CLI_DirectX9RenderercreateDrawMock( a_pDevice ) )
+        {
+        }
+
         public unsafe void         setEffect( EffectAsset a_pAsset )
         {
             // The base node pointer is reinterpreted as the draw node; it must have been made as

@@ -12,6 +12,11 @@ namespace ClrWrapperLib
             return m_pEffect;
         }
 
+        public unsafe EffectAsset( DirectX9Renderer* a_pDevice, string a_sFilename )
+        {
+            m_pEffect = Module1.CLI_DirectX9RenderercreateEffect( a_pDevice, a_sFilename );
+        }
+
         public unsafe void         setTime( double a_fTime )
         {
             // The cast is to the type the field already has, so it changes nothing.

@@ -13,6 +13,11 @@ namespace ClrWrapperLib
             return m_pView;
         }
 
+        public unsafe RaytraceRenderAsset()
+        {
+            m_pView = Module1.CLI_RaytraceRendercreate();
+        }
+
         /// <summary>
         /// A null node throws before the native call, since getUnmanagedNode is called on it.
         /// </summary>

@@ -7,6 +7,20 @@ namespace ClrWrapperLib
     {
         unsafe DirectX9Renderer* m_pDevice;
 
+        public unsafe SceneGraphFactory()
+        {
+            m_pDevice = Module1.CLI_DirectX9Renderercreate();
+        }
+
+        /// <summary>
+        /// Releases the device; the pointer is cleared, so a second call releases nothing.
+        /// </summary>
+        unsafe void                  Destructor()
+        {
+            Module1.CLI_DirectX9Rendererrelease( m_pDevice );
+            m_pDevice = null;
+        }
+
         public unsafe DrawMockNode               createDrawMock()
         {
             DrawMockNode node = new DrawMockNode( m_pDevice );

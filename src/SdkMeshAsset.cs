@@ -11,5 +11,10 @@ namespace ClrWrapperLib
         {
             return m_pMesh;
         }
+
+        public unsafe SdkMeshAsset( DirectX9Renderer* a_pDevice, string a_sFilename )
+        {
+            m_pMesh = Module1.CLI_DirectX9RenderercreateSdkMesh( a_pDevice, a_sFilename );
+        }
     }
 }

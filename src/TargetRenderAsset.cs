@@ -12,6 +12,15 @@ namespace ClrWrapperLib
             return m_pView;
         }
 
+        public unsafe TargetRenderAsset( DirectX9Renderer* a_pDevice ) : this( a_pDevice, _D3DFORMAT.D3DFMT_X8R8G8B8 )
+        {
+        }
+
+        public unsafe TargetRenderAsset( DirectX9Renderer* a_pDevice, _D3DFORMAT a_eFormat )
+        {
+            m_pView = Module1.CLI_DirectX9RenderercreateTargetRender( a_pDevice, a_eFormat );
+        }
+
         /// <summary>
         /// A null node throws before the native call.
         /// </summary>

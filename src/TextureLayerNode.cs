@@ -7,6 +7,10 @@ namespace ClrWrapperLib
     {
         TextureAsset    m_pTexture;
 
+        public unsafe TextureLayerNode( DirectX9Renderer* a_pDevice ) : base( (Node*)Module1.CLI_DirectX9RenderercreateTextureLayer( a_pDevice ) )
+        {
+        }
+
         public unsafe void         setEffect( EffectAsset a_pAsset )
         {
             DirectX9TextureLayer* pTextureLayer = (DirectX9TextureLayer*)m_pNode;
