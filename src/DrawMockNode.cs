@@ -14,7 +14,7 @@ namespace ClrWrapperLib
             // The base node pointer is reinterpreted as the draw node; it must have been made as
             // one.
             DirectX9DrawMock* drawMock = (DirectX9DrawMock*)m_pNode;
-            Module1.CLI_DirectX9DrawMockset_effect( drawMock, (DirectX9Effect*)a_pAsset.getUnmanagedAsset() );
+            Module1.CLI_DirectX9DrawMockset_effect( drawMock, a_pAsset.getUnmanagedAsset() );
         }
 
 
@@ -24,13 +24,13 @@ namespace ClrWrapperLib
         public unsafe void         setMesh( ObjMeshAsset a_pAsset )
         {
             DirectX9DrawMock* drawMock = (DirectX9DrawMock*)m_pNode;
-            Module1.CLI_DirectX9DrawMockset_boxMesh( drawMock, (DirectX9ObjMesh*)a_pAsset.getUnmanagedAsset() );
+            Module1.CLI_DirectX9DrawMockset_boxMesh( drawMock, a_pAsset.getUnmanagedAsset() );
         }
 
         public unsafe void         setMesh( SdkMeshAsset a_pAsset )
         {
             DirectX9DrawMock* drawMock = (DirectX9DrawMock*)m_pNode;
-            Module1.CLI_DirectX9DrawMockset_boxMesh( drawMock, (DirectX9SdkMesh*)a_pAsset.getUnmanagedAsset() );
+            Module1.CLI_DirectX9DrawMockset_boxMesh( drawMock, a_pAsset.getUnmanagedAsset() );
         }
     }
 

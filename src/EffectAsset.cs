@@ -19,9 +19,7 @@ namespace ClrWrapperLib
 
         public unsafe void         setTime( double a_fTime )
         {
-            // The cast is to the type the field already has, so it changes nothing.
-            DirectX9Effect* pEffect = (DirectX9Effect*)m_pEffect;
-            Module1.CLI_DirectX9Effect_setTime( pEffect, a_fTime );
+            Module1.CLI_DirectX9Effect_setTime( m_pEffect, a_fTime );
         }
     }
 }

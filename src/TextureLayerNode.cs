@@ -14,7 +14,7 @@ namespace ClrWrapperLib
         public unsafe void         setEffect( EffectAsset a_pAsset )
         {
             DirectX9TextureLayer* pTextureLayer = (DirectX9TextureLayer*)m_pNode;
-            Module1.CLI_DirectX9RayCastLayerset_effect( pTextureLayer, (DirectX9Effect*)a_pAsset.getUnmanagedAsset() );
+            Module1.CLI_DirectX9RayCastLayerset_effect( pTextureLayer, a_pAsset.getUnmanagedAsset() );
         }
 
         public unsafe void         setTexture( TextureAsset a_pAsset )
