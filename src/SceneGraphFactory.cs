@@ -57,15 +57,12 @@ namespace ClrWrapperLib
         /// </summary>
         public unsafe TextureLayerNode           createTextureLayer( TargetRenderAsset a_pTarget )
         {
-            TextureLayerNode node = null;
-            node = new TextureLayerNode( m_pDevice );
-            TextureLayerNode retVal;
+            TextureLayerNode node = new TextureLayerNode( m_pDevice );
             DirectX9TextureLayer* pTextureLayer = (DirectX9TextureLayer*)node.getUnmanagedNode();
             // The target's texture is fetched now; if the target later changes its texture the
             // layer still has the old one.
             Module1.CLI_DirectX9RayCastLayerset_texture( pTextureLayer, Module1.CLI_DirectX9TargetRenderget_texture( a_pTarget.getUnmanagedAsset() ) );
-            retVal = node;
-            return retVal;
+            return node;
         }
 
         public unsafe TextureLayerNode           createTextureLayer()
@@ -79,10 +76,8 @@ namespace ClrWrapperLib
         /// </summary>
         public unsafe TextureAsset               createTexture( TargetRenderAsset a_pTarget )
         {
-            TextureAsset asset = null;
-            asset = new TextureAsset( Module1.CLI_DirectX9TargetRenderget_texture( a_pTarget.getUnmanagedAsset() ) );
-            TextureAsset retVal = asset;
-            return retVal;
+            TextureAsset asset = new TextureAsset( Module1.CLI_DirectX9TargetRenderget_texture( a_pTarget.getUnmanagedAsset() ) );
+            return asset;
         }
 
         public unsafe EffectAsset                createEffect( string a_sFilename )
