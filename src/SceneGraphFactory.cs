@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 
 namespace ClrWrapperLib
 {
@@ -142,9 +141,9 @@ namespace ClrWrapperLib
         /// <summary>
         /// Runs Destructor only for an explicit Dispose call; a false argument does nothing.
         /// </summary>
-        protected virtual void               Dispose( [MarshalAs(UnmanagedType.U1)] bool m )
+        protected virtual void               Dispose( bool a_bDisposing )
         {
-            if( m )
+            if( a_bDisposing )
                 Destructor();
         }
 
