@@ -119,7 +119,7 @@ namespace ClrWrapperLib
         {
             // WPF needs a 32-bit colour format with alpha, hence this overload instead of the
             // default format.
-            TargetRenderAsset asset = new TargetRenderAsset( m_pDevice, _D3DFORMAT.D3DFMT_A8R8G8B8 );     // D3DFMT_A8R8G8B8 = 21
+            TargetRenderAsset asset = new TargetRenderAsset( m_pDevice, _D3DFORMAT.D3DFMT_A8R8G8B8 );
             return asset;
         }
 
